@@ -614,6 +614,12 @@ namespace VelveRio
 
         #region Public Attributes
         /// <summary>
+        /// The success status that every PC/SC function returns, the value of
+        /// ReturnValues.SCARD_S_SUCCESS.
+        /// </summary>
+        public const int SCARD_S_SUCCESS = (int)ReturnValues.SCARD_S_SUCCESS;
+
+        /// <summary>
         /// Dictionary of the reader feature names by feature tag.
         /// </summary>
         public static System.Collections.Generic.Dictionary<int, string> Features = new System.Collections.Generic.Dictionary<int, string>()
