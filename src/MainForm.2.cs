@@ -19,9 +19,9 @@ namespace VelveRio
             new Settings(
             System.Environment.GetFolderPath(
             System.Environment.SpecialFolder.Personal) + 
-            System.IO.Path.PathSeparator + "Dalmevik" + 
-            System.IO.Path.PathSeparator + "VelveRio" +
-            System.IO.Path.PathSeparator + "settings.ini");
+            System.IO.Path.DirectorySeparatorChar + "Dalmevik" + 
+            System.IO.Path.DirectorySeparatorChar + "VelveRio" +
+            System.IO.Path.DirectorySeparatorChar + "settings.ini");
 
         /// <summary>
         /// List of the features shown on the "PC/SC Part 10" tab.

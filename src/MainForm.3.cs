@@ -687,6 +687,21 @@ namespace VelveRio
 			}
 		}
 
+		/// <summary>
+		/// Sends every command of the script once, in order, through Transmit Next, which puts each
+		/// answer on its line and selects the next command. It stops when Transmit Next wraps back to
+		/// the first command, or refuses the command with its message and leaves the selection.
+		/// </summary>
+		private void buttonTransmitScript_Click(object sender, System.EventArgs e)
+		{
+			if (this.listBoxCommandNames.Items.Count > 0)
+				listBoxCommandNames.SelectedIndex = 0;
+
+			do
+				buttonTransmitNext_Click(sender, e);
+			while (listBoxCommandNames.SelectedIndex > 0);
+		}
+
 		private void buttonPlay_Click(object sender, System.EventArgs e)
 		{
 			// Syntax first, so Lines[i] below is the command whose name is at index i.

@@ -633,8 +633,10 @@ namespace VelveRio
                         {
                             ParametersList.Add((byte)Convert.ToInt16(AppID[i], 16));
                         }
-                        // In the modify request, only the application ID bytes are sent; no PIN
-                        // modify structure is added.
+                        // In the modify request, the full PIN modify structure follows the
+                        // application ID.
+                        ParametersList.AddRange(GetModifyPINarray());
+
                         Byte[] Buffer = ParametersList.ToArray();
                         Byte[] RecvBuffer = null;
 

@@ -2,10 +2,6 @@ namespace VelveRio
 {
     public partial class MainForm
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -49,7 +49,7 @@ namespace VelveRio
                 Protocol = lines[3].Split('=')[1];
                 Reconnect = lines[4].Split('=')[1];
 
-            } catch (FileNotFoundException) {
+            } catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException) {
                 Method = "Shared";
                 T0 = true;
                 T1 = true;
@@ -72,8 +72,11 @@ namespace VelveRio
                              "Protocol=" + Protocol,
                              "Reconnect=" + Reconnect
                              };
-            File.WriteAllLines(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + Path.PathSeparator + 
-                "Dalmevik" + Path.PathSeparator + "VelveRio" + Path.PathSeparator + "settings.ini", lines);
+            string folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar +
+                "Dalmevik" + Path.DirectorySeparatorChar + "VelveRio";
+            // Nothing else creates the folder on a new machine.
+            Directory.CreateDirectory(folder);
+            File.WriteAllLines(folder + Path.DirectorySeparatorChar + "settings.ini", lines);
         }
     }
 }

@@ -51,7 +51,7 @@ enum { VERIFY_START = 1, VERIFY_FINISH, MODIFY_START, MODIFY_FINISH, GET_KEY_PRE
 /* The application ID and bApplicationId that the APP_ID forms put before the structure. */
 #define APP_ID_LENGTH (29 + 3)
 
-#define MAX_READERS 16
+#define MAX_READERS 32
 #define MAX_CONNECTIONS 64
 #define MAX_CONTEXTS 16
 

@@ -26,15 +26,36 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void AMissingFileGivesTheDefaults()
+        public void AMissingFileOrFolderGivesTheDefaults()
         {
-            Settings settings = new Settings(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini"));
+            Settings settings = new Settings(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "settings.ini"));
 
             Assert.Equal("Shared", settings.Method);
             Assert.True(settings.T0);
             Assert.True(settings.T1);
             Assert.Equal("Optimal", settings.Protocol);
             Assert.Equal("Warm", settings.Reconnect);
+        }
+
+        [Fact]
+        public void SaveCreatesTheFolderAndWritesTheLinesInTheOrderTheyAreRead()
+        {
+            if (Directory.Exists(FormHarness.SettingsFolder))
+                Directory.Delete(FormHarness.SettingsFolder, true);
+            string file = Path.Combine(FormHarness.SettingsFolder, "settings.ini");
+            Settings settings = new Settings(file);
+            settings.Method = "Direct";
+            settings.T0 = false;
+            settings.Protocol = "Default";
+            settings.Reconnect = "Cold";
+
+            settings.Save();
+
+            Assert.Equal(new[] { "Method=Direct", "T0=false", "T1=true", "Protocol=Default", "Reconnect=Cold" }, File.ReadAllLines(file));
+            Settings read = new Settings(file);
+            Assert.Equal("Direct", read.Method);
+            Assert.False(read.T0);
+            Assert.True(read.T1);
         }
     }
 }

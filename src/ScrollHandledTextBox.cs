@@ -1,0 +1,106 @@
+using System;
+using System.Windows.Forms;
+
+namespace VelveRio
+{
+    /// <summary>
+    /// Text box of the script tab that tells when it scrolls, so the line numbers beside it can
+    /// follow, and where the caret stood before a paste.
+    /// </summary>
+    public class ScrollHandledTextBox : TextBox
+    {
+        private const int WM_VSCROLL = 0x0115;
+        private const int WM_MOUSEWHEEL = 0x020A;
+        private const int WM_PASTE = 0x0302;
+
+        private int _caretpositionbeforepaste;
+
+        /// <summary>
+        /// Raised after the box scrolls, by its scroll bar or by the mouse wheel.
+        /// </summary>
+        public event ScrollEventHandler Scroll;
+
+        /// <summary>
+        /// The caret position just before the last paste.
+        /// </summary>
+        public int CaretPositionBeforePaste
+        {
+            get
+            {
+                return _caretpositionbeforepaste;
+            }
+
+            set
+            {
+                _caretpositionbeforepaste = value;
+            }
+        }
+
+        /// <summary>
+        /// The lines of the text, joined with CRLF as the Windows text box joins them, whatever the
+        /// platform: the form counts two characters for each line break. A null line is empty.
+        /// </summary>
+        public new string[] Lines
+        {
+            get
+            {
+                return base.Lines;
+            }
+
+            set
+            {
+                Text = string.Join("\r\n", value);
+            }
+        }
+
+        /// <summary>
+        /// The display line the caret is on, which is the line-number list's index.
+        /// </summary>
+        public int IndexOfCurrentLine
+        {
+            get
+            {
+                return GetLineFromCharIndex(SelectionStart);
+            }
+        }
+
+        /// <summary>
+        /// The 1-based number of the command, that is of the text line, the caret is on.
+        /// </summary>
+        public int CurrentCommand
+        {
+            get
+            {
+                return GetCommandNumberOf(SelectionStart);
+            }
+        }
+
+        /// <summary>
+        /// The 1-based number of the command, that is of the text line, holding the character at
+        /// charIndex.
+        /// </summary>
+        public int GetCommandNumberOf(int charIndex)
+        {
+            return Text.Substring(0, charIndex).Split('\n').Length;
+        }
+
+        // A paste from the keyboard, which does not always come as a WM_PASTE message.
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Control | Keys.V) || keyData == (Keys.Shift | Keys.Insert))
+                CaretPositionBeforePaste = SelectionStart;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_PASTE)
+                CaretPositionBeforePaste = SelectionStart;
+
+            base.WndProc(ref m);
+
+            if ((m.Msg == WM_VSCROLL || m.Msg == WM_MOUSEWHEEL) && Scroll != null)
+                Scroll(this, new ScrollEventArgs(ScrollEventType.EndScroll, 0));
+        }
+    }
+}
