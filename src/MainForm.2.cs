@@ -41,6 +41,8 @@ namespace VelveRio
             // the display.
             listBoxFeatures.DataSource = FeaturesList;
             FeaturesList.ListChanged += new ListChangedEventHandler(FeaturesList_ListChanged);
+            // A tab that is left is refreshed when it is opened again (see tabPage_Enter).
+            tabControlPages.Deselecting += delegate { enteredTab = null; };
 
             // Check to see if the application is invoked via a file path
             if (path.Length > 0)
@@ -1277,6 +1279,11 @@ namespace VelveRio
         }
 
         /// <summary>
+        /// The tab whose Enter was last handled, until a tab is left.
+        /// </summary>
+        private TabPage enteredTab;
+
+        /// <summary>
         /// Event Handler that triggers when entering a new tab
         /// This will call the corresponding function to get the correct text out
         /// and will display it on the respective TextBoxes
@@ -1284,6 +1291,11 @@ namespace VelveRio
         private void tabPage_Enter(object sender, EventArgs e)
         {
             TabPage activeTab = (TabPage)sender;
+            // Mono raises Enter again each time the focus moves between two controls of the open
+            // tab, which would refill the tab under the user: only a newly opened tab is refreshed.
+            if (activeTab == this.enteredTab)
+                return;
+            this.enteredTab = activeTab;
             // Tabs are told apart by caption, so each case string must match its tab's Text.
             switch (activeTab.Text)
             {
@@ -1336,8 +1348,10 @@ namespace VelveRio
                             {
                                 // Reselecting the current index raises the list's selection
                                 // handlers for the first visible feature. This is skipped on an
-                                // empty list, where there is no index to select.
-                                this.listBoxFeatures.SetSelected(this.listBoxFeatures.SelectedIndex, true);
+                                // empty list, where there is no index to select. Mono's bound list
+                                // box selects nothing after the list is filled again, so the first
+                                // feature stands in for no selection.
+                                this.listBoxFeatures.SetSelected(Math.Max(this.listBoxFeatures.SelectedIndex, 0), true);
                             }
                         }
                         else

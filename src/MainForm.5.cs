@@ -594,7 +594,7 @@ namespace VelveRio
                         List<byte> ParametersList = new List<byte>();
 
                         ParametersList.AddRange(Program.AppID);
-                        string[] AppID = textBoxbApplicationId.Text.Split(' ');
+                        string[] AppID = textBoxAppID.Text.Split(' ');
                         for (int i = 0; i < 3; ++i)
                         {
                             ParametersList.Add((byte)Convert.ToInt16(AppID[i], 16));
@@ -628,7 +628,7 @@ namespace VelveRio
                         List<byte> ParametersList = new List<byte>();
 
                         ParametersList.AddRange(Program.AppID);
-                        string[] AppID = textBoxbApplicationId.Text.Split(' ');
+                        string[] AppID = textBoxAppID.Text.Split(' ');
                         for (int i = 0; i < 3; ++i)
                         {
                             ParametersList.Add((byte)Convert.ToInt16(AppID[i], 16));

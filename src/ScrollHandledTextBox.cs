@@ -54,14 +54,26 @@ namespace VelveRio
         }
 
         /// <summary>
-        /// The display line the caret is on, which is the line-number list's index.
+        /// The display line the caret is on, as the line-number list shows it: each command takes
+        /// one line for every started 48 characters (16 bytes), and an empty one takes one line.
         /// </summary>
         public int IndexOfCurrentLine
         {
             get
             {
-                return GetLineFromCharIndex(SelectionStart);
+                string[] commands = Text.Split('\n');
+                int command = CurrentCommand - 1;
+                int column = SelectionStart - (Text.Substring(0, SelectionStart).LastIndexOf('\n') + 1);
+                int index = 0;
+                for (int i = 0; i < command; i++)
+                    index += DisplayLines(commands[i]);
+                return index + Math.Min(column / 48, DisplayLines(commands[command]) - 1);
             }
+        }
+
+        private static int DisplayLines(string command)
+        {
+            return Math.Max(1, (command.TrimEnd('\r').Length + 47) / 48);
         }
 
         /// <summary>

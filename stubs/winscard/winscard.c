@@ -97,6 +97,8 @@ typedef struct {
 
 static Reader readers[MAX_READERS];
 static int numberOfReaders;
+static int listed[MAX_READERS];      /* the readers of the file, in its order */
+static int numberListed;
 static Connection connections[MAX_CONNECTIONS];
 static DWORD contexts[MAX_CONTEXTS];
 static DWORD nextContext = 0x1000;
@@ -144,6 +146,7 @@ static void LoadReaders(void)
 
     for (i = 0; i < numberOfReaders; i++)
         readers[i].listed = 0;
+    numberListed = 0;
     if (file == NULL)
         return;
     while (fgets(line, sizeof line, file) != NULL) {
@@ -176,6 +179,8 @@ static void LoadReaders(void)
             memset(r, 0, sizeof *r);
             snprintf(r->name, sizeof r->name, "%s", line);
         }
+        if (!r->listed)
+            listed[numberListed++] = (int)(r - readers);
         r->listed = 1;
         snprintf(r->keys, sizeof r->keys, "%s", keys);
         if (atrlen > 0 && (atrlen != r->atrlen || memcmp(atr, r->atr, atrlen) != 0))
@@ -523,19 +528,16 @@ LONG SCardListReaders(DWORD hContext, const char *mszGroups, char *mszReaders, D
     if (!KnownContext(hContext) || pcchReaders == NULL)
         return SCARD_E_INVALID_VALUE;
     LoadReaders();
-    for (i = 0; i < numberOfReaders; i++)
-        if (readers[i].listed)
-            needed += (DWORD)strlen(readers[i].name) + 1;
+    for (i = 0; i < numberListed; i++)
+        needed += (DWORD)strlen(readers[listed[i]].name) + 1;
     if (needed == 1)
         return SCARD_E_NO_READERS_AVAILABLE;
     if (mszReaders != NULL) {
         if (*pcchReaders < needed)
             return SCARD_E_INVALID_VALUE;
-        for (i = 0; i < numberOfReaders; i++) {
-            if (readers[i].listed) {
-                strcpy(mszReaders + at, readers[i].name);
-                at += (DWORD)strlen(readers[i].name) + 1;
-            }
+        for (i = 0; i < numberListed; i++) {
+            strcpy(mszReaders + at, readers[listed[i]].name);
+            at += (DWORD)strlen(readers[listed[i]].name) + 1;
         }
         mszReaders[at] = 0;
     }

@@ -24,7 +24,7 @@ namespace VelveRio.Tests
         public static readonly string SampleReaders =
             ProxDU + "|" + ProxDUCard + "|\n" + Pinpad + "|" + PinpadCard + "|1234\n" + Other + "||\n";
 
-        public readonly MainForm Form;
+        public MainForm Form;
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "VelveRio.Tests", Guid.NewGuid().ToString("N"));
         public static readonly string SettingsFolder = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Dalmevik", "VelveRio");
@@ -41,18 +41,61 @@ namespace VelveRio.Tests
             Environment.SetEnvironmentVariable("WINSCARD_READERS", ReadersFile);
             if (Directory.Exists(SettingsFolder))
                 Directory.Delete(SettingsFolder, true);
-            File.WriteAllText(ReadersFile, ProxDU + "||\n" + Pinpad + "||\n");
+            System.IO.File.WriteAllText(ReadersFile, ProxDU + "||\n" + Pinpad + "||\n");
             new Context().Release();
 
             SetReaders(readers ?? SampleReaders);
+            Start(args);
+        }
+
+        void Start(string[] args)
+        {
             Form = new MainForm(args);
             Form.Show();
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Closes the window and starts the program again, as a person would the next day.
+        /// </summary>
+        public void Restart(params string[] args)
+        {
+            Dispose();
+            Start(args);
+        }
+
+        /// <summary>
+        /// Lets the window run for a little over a second, so that the readers timer ticks.
+        /// </summary>
+        public void WaitForTimer()
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(1300);
+            while (DateTime.Now < end) {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Drops the file on the control, as from a file manager.
+        /// </summary>
+        public void Drop(string control, string file)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, new[] { file });
+            Call("Command_DragDrop", Get<Control>(control), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+
+        public string File(string name, string text = null)
+        {
+            string path = Path.Combine(Folder, name);
+            if (text != null)
+                System.IO.File.WriteAllText(path, text);
+            return path;
+        }
+
         public void SetReaders(string readers)
         {
-            File.WriteAllText(ReadersFile, readers);
+            System.IO.File.WriteAllText(ReadersFile, readers);
         }
 
         public T Get<T>(string field)
@@ -114,6 +157,8 @@ namespace VelveRio.Tests
         /// </summary>
         public void Menu(string item)
         {
+            // The right click that opens the menu enables its items.
+            Call("listViewReader_Click", Get<ListView>("listViewReader"), EventArgs.Empty);
             foreach (ToolStripItem menu in Get<ContextMenuStrip>("contextMenuStripReadersList").Items)
                 foreach (ToolStripItem sub in ((ToolStripMenuItem)menu).DropDownItems)
                     if (sub.Text == item)
