@@ -371,21 +371,14 @@ namespace VelveRio
             return Feature("Control code " + code.ToString("X8"), code, data, ref reply);
         }
 
-        /// <summary>
-        /// key gets the first byte returned, and stays as it was when nothing came back.
-        /// </summary>
         public string GetKeyPressed(uint code, ref byte key)
         {
-            return GetKey(code, null, ref key);
+            return Feature("GET_KEY_PRESSED", code, null, ref key);
         }
 
         public string GetKey(uint code, byte[] data, ref byte key)
         {
-            byte[] reply = null;
-            string output = Feature(data == null ? "GET_KEY_PRESSED" : "GET_KEY", code, data, ref reply);
-            if (reply != null && reply.Length > 0)
-                key = reply[0];
-            return output;
+            return Feature("GET_KEY", code, data, ref key);
         }
         #endregion
 
@@ -420,6 +413,18 @@ namespace VelveRio
             byte[] reply = null;
             string output = Feature(feature, code, data, ref reply);
             answer = (reply == null) ? "ERROR" : Hex(reply);
+            return output;
+        }
+
+        /// <summary>
+        /// key gets the first byte returned, and stays as it was when nothing came back.
+        /// </summary>
+        private string Feature(string feature, uint code, byte[] data, ref byte key)
+        {
+            byte[] reply = null;
+            string output = Feature(feature, code, data, ref reply);
+            if (reply != null && reply.Length > 0)
+                key = reply[0];
             return output;
         }
 
