@@ -372,7 +372,8 @@ namespace VelveRio.Tests
                 string text = File.ReadAllText(log);
                 Assert.Contains("--Loop Number 1--", text);
                 Assert.Contains("--Loop Number 2--", text);
-                Assert.Equal(2, text.Split(new[] { "Answer: 90 00" }, StringSplitOptions.None).Length - 1 - 2);
+                // Two loops, each with two commands that the card answers with 90 00 alone.
+                Assert.Equal(4, text.Split(new[] { "Answer: 90 00" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("The loop has successfully ended.", h.Log);
                 Assert.Equal("90 00\r\n90 00\r\n00 00 90 00", h.Text("textBoxAPDUscriptAnswer"));
             }
