@@ -1721,6 +1721,7 @@ namespace VelveRio
             this.checkBoxT1.TabIndex = 1;
             this.checkBoxT1.Text = "T1";
             this.checkBoxT1.UseVisualStyleBackColor = true;
+            this.checkBoxT1.CheckedChanged += new System.EventHandler(this.checkBoxProtocol_CheckedChanged);
             // 
             // checkBoxT0
             // 

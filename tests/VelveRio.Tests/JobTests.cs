@@ -182,6 +182,13 @@ namespace VelveRio.Tests
                 Assert.True(h.Get<RadioButton>("radioButtonDefault").Checked);
                 Assert.True(h.Get<RadioButton>("radioButtonCold").Checked);
             }
+
+                h.ShowTab("tabPageConnection");
+                h.Get<CheckBox>("checkBoxT1").Checked = false;
+                Assert.Contains("T1=false", File.ReadAllLines(Path.Combine(FormHarness.SettingsFolder, "settings.ini")));
+                h.Restart();
+                Assert.True(h.Get<CheckBox>("checkBoxT0").Checked);
+                Assert.False(h.Get<CheckBox>("checkBoxT1").Checked);
         }
 
         [Fact]
