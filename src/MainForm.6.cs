@@ -149,6 +149,7 @@ namespace VelveRio
                 labelStartRequired.Show();
             } else if (command == "MCT_READER_DIRECT") {
                 groupBoxMCTreaderDirect.Show();
+                textBoxMCTreaderDirect.Show();
             } else if (command == "SET_SPE_MESSAGE") {
                 ShowSetSPEmessageStructure();
             } else if (command == "MCT_UNIVERSAL") {

@@ -2767,6 +2767,8 @@ namespace VelveRio
             this.tabPagePCSCv2.Controls.Add(this.labelFeatures);
             this.tabPagePCSCv2.Controls.Add(this.listBoxFeatures);
             this.tabPagePCSCv2.Controls.Add(this.textBoxNumberOfFeatures);
+            this.tabPagePCSCv2.Controls.Add(this.labelApplicationID);
+            this.tabPagePCSCv2.Controls.Add(this.textBoxAppID);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxVerifyPIN);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxModifyPIN);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxMCTreaderDirect);
@@ -2775,11 +2777,9 @@ namespace VelveRio
             this.tabPagePCSCv2.Controls.Add(this.groupBoxSetSPEmessage);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxMCTuniversal);
             this.tabPagePCSCv2.Controls.Add(this.labelabDataESC);
-            this.tabPagePCSCv2.Controls.Add(this.labelApplicationID);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxWriteDisplay);
             this.tabPagePCSCv2.Controls.Add(this.groupBoxGetKey);
             this.tabPagePCSCv2.Controls.Add(this.textBoxabDataESC);
-            this.tabPagePCSCv2.Controls.Add(this.textBoxAppID);
             this.tabPagePCSCv2.Location = new System.Drawing.Point(4, 22);
             this.tabPagePCSCv2.Name = "tabPagePCSCv2";
             this.tabPagePCSCv2.Size = new System.Drawing.Size(618, 266);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -181,7 +182,6 @@ namespace VelveRio.Tests
                 Assert.True(h.Get<RadioButton>("radioButtonExclusive").Checked);
                 Assert.True(h.Get<RadioButton>("radioButtonDefault").Checked);
                 Assert.True(h.Get<RadioButton>("radioButtonCold").Checked);
-            }
 
                 h.ShowTab("tabPageConnection");
                 h.Get<CheckBox>("checkBoxT1").Checked = false;
@@ -189,6 +189,7 @@ namespace VelveRio.Tests
                 h.Restart();
                 Assert.True(h.Get<CheckBox>("checkBoxT0").Checked);
                 Assert.False(h.Get<CheckBox>("checkBoxT1").Checked);
+            }
         }
 
         [Fact]
@@ -450,6 +451,14 @@ namespace VelveRio.Tests
 
                 Execute(h, "MODIFY_PIN_DIRECT_APP_ID");
                 Assert.Equal("90 00 (Process completed normally).", h.Text("textBoxPinPadAnswer"));
+                Control appID = h.Get<Control>("textBoxAppID");
+                Assert.Same(appID, h.Get<TabPage>("tabPagePCSCv2").GetChildAtPoint(appID.Location + new Size(1, 1), GetChildAtPointSkip.Invisible));
+
+                Choose(h, "MCT_READER_DIRECT");
+                Assert.True(h.Get<Control>("textBoxMCTreaderDirect").Visible);
+                h.Type("textBoxMCTreaderDirect", "00 B0 00 00 04");
+                Execute(h, "MCT_READER_DIRECT");
+                Assert.EndsWith("Status: 90 00 (Process completed normally).", h.Text("textBoxPinPadAnswer"));
 
                 Execute(h, "VERIFY_PIN_FINISH");
                 Assert.Equal("6B 80 (Invalid parameter in passed structure).", h.Text("textBoxPinPadAnswer"));
