@@ -855,7 +855,7 @@ namespace VelveRio
 				}
 				catch (FormatException)
 				{
-					MessageBox.Show("Data in the number of loops box is a valid number.", "Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+					MessageBox.Show("Data in the number of loops box is not a valid number.", "Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 				}
 
 			}

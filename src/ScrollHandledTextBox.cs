@@ -54,6 +54,15 @@ namespace VelveRio
         }
 
         /// <summary>
+        /// The 0-based display line holding the character at index, as Windows counts it: Mono's
+        /// text box counts its lines from 1.
+        /// </summary>
+        public new int GetLineFromCharIndex(int index)
+        {
+            return base.GetLineFromCharIndex(index) - base.GetLineFromCharIndex(0);
+        }
+
+        /// <summary>
         /// The display line the caret is on, as the line-number list shows it: each command takes
         /// one line for every started 48 characters (16 bytes), and an empty one takes one line.
         /// </summary>

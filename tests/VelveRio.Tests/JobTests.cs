@@ -280,6 +280,11 @@ namespace VelveRio.Tests
                 h.Click("tabPageAPDUscript", "buttonSyntax");
                 Assert.Equal("00 A4 04 00", script.Lines[0]);
 
+                script.SelectionStart = script.TextLength;
+                Assert.Empty(h.Answer(() => h.Call("textBox_Click", script, EventArgs.Empty)));
+                Assert.Equal("3.1", h.Get<ListBox>("lineNumbersAPDUcommand").SelectedItem);
+                Assert.Equal(2, names.SelectedIndex);
+
                 names.SelectedIndex = 0;
                 h.Call("listBoxCommandNames_Click", names, EventArgs.Empty);
                 Assert.Equal("00 A4 04 00", script.SelectedText);
