@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace VelveRio
@@ -60,6 +61,17 @@ namespace VelveRio
         public new int GetLineFromCharIndex(int index)
         {
             return base.GetLineFromCharIndex(index) - base.GetLineFromCharIndex(0);
+        }
+
+        /// <summary>
+        /// The character at a point of the box as it shows after scrolling. Mono's text box finds
+        /// it as if the box had not scrolled, but puts the first character lower by the scrolled
+        /// pixels, where Windows puts it above the box (a Y of 1 or less, so nothing is added).
+        /// </summary>
+        public new int GetCharIndexFromPosition(Point pt)
+        {
+            pt.Y += Math.Max(0, base.GetPositionFromCharIndex(0).Y - 1);
+            return base.GetCharIndexFromPosition(pt);
         }
 
         /// <summary>

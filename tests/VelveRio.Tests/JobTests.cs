@@ -298,6 +298,15 @@ namespace VelveRio.Tests
 
                 Assert.Contains("(X.Y)", h.Answer(() => h.Click("tabPageAPDUscript", "buttonAPDUhelp")).Single());
 
+                // A script longer than the box: its numbers follow the box when it scrolls.
+                ListBox numbers = h.Get<ListBox>("lineNumbersAPDUcommand");
+                script.SelectionStart = script.TextLength;
+                script.SelectedText = string.Concat(Enumerable.Repeat("\r\n00 B0 00 00 02", 9));
+                script.ScrollToCaret();
+                h.Call("textBox_Click", script, EventArgs.Empty);
+                Assert.True(numbers.TopIndex > 0);
+                Assert.InRange(numbers.Items.IndexOf("12.1"), numbers.TopIndex, numbers.TopIndex + numbers.ClientSize.Height / numbers.ItemHeight - 1);
+
                 h.Type("textBoxLoops", "5");
                 h.Click("tabPageAPDUscript", "buttonClearAPDU");
                 Assert.Equal("", script.Text);
