@@ -32,6 +32,11 @@ namespace VelveRio
         public int IndexBytes = 2;
 
         int Historical;
+        /// <summary>
+        /// TD4 has no slot in Bytes. It is read past and kept here, 256 when absent, so that the
+        /// TCK check and the length still count it.
+        /// </summary>
+        int TD4 = 256;
         public Dictionary<string, bool> presence;
         /// <summary>
         /// Maps the low nibble of TA1 to Di. A value of 0 marks a code the shown table treats as
@@ -172,12 +177,16 @@ namespace VelveRio
                 Bytes[IndexBytes] = temp[IndexTemp++];
             }
             IndexBytes++;
-            // A TD byte is stored only up to slot 13 (TD3). Bit 8 set in TD3 still cannot store a
-            // TD4, and any further groups are not read.
+            // A TD byte is stored only up to slot 13 (TD3). Bit 8 set in TD3 reads a TD4 into TD4
+            // instead, and any further groups are not read.
             if ((t0 & 0b10000000) == 0b10000000 & IndexBytes <= 14)
             {
                 Bytes[IndexBytes] = temp[IndexTemp];
                 IndexTemp++;
+            }
+            else if ((t0 & 0b10000000) == 0b10000000)
+            {
+                TD4 = temp[IndexTemp++];
             }
             // Stops the cursor at 14 so that, after TD3, the final call fills only TA4 to TC4 and
             // then ends.
@@ -223,9 +232,9 @@ namespace VelveRio
 
 
         /// <summary>
-        /// TCK is the XOR of every byte from T0 up to, but not including, TCK. Slots 1 to 31 cover
-        /// T0, the interface bytes and the historical bytes, so a correct ATR gives a value equal
-        /// to the received TCK.
+        /// TCK is the XOR of every byte from T0 up to, but not including, TCK. Slots 1 to 31 and TD4
+        /// cover T0, the interface bytes and the historical bytes, so a correct ATR gives a value
+        /// equal to the received TCK.
         /// </summary>
         private byte TCK()
         {
@@ -239,6 +248,10 @@ namespace VelveRio
                    System.Globalization.NumberStyles.HexNumber);
                     offset ^= n;
                 }
+            }
+            if (TD4 != 256)
+            {
+                offset ^= TD4;
             }
             return (byte)offset;
         }
@@ -338,7 +351,7 @@ namespace VelveRio
         }
 
         /// <summary>
-        /// Counts present slots, which includes TS, T0, the historical bytes and TCK.
+        /// Counts present slots, which includes TS, T0, the historical bytes and TCK, and a TD4.
         /// </summary>
         public int getLength()
         {
@@ -350,6 +363,10 @@ namespace VelveRio
                 {
                     count++;
                 }
+            }
+            if (TD4 != 256)
+            {
+                count++;
             }
             return count;
         }
@@ -408,7 +425,7 @@ namespace VelveRio
                 {
                     str += "Clock rate conversion integer Fi = " + ValFi[0] + ".\n";
                     str += "Maximum frequency supported by the card fMax = "
-                        + (ValFi[1] / 10) + "[MHz]\n";
+                        + (ValFi[1] / 10.0) + "[MHz]\n";
                 }
                 else
                 {
@@ -767,7 +784,7 @@ namespace VelveRio
                     {
                         str += "UICC-CLF interface supported as defined in TS 102 613";
                     }
-                    else if ((valuePIi & 0b10001000) == 0b10001000)
+                    else if ((valuePIi & 0b10001100) == 0b10001000)
                     {
                         str += "Secure Channel supported as defined in TS 102 484";
                     }

@@ -36,7 +36,7 @@ namespace VelveRio
         {
             // Save the position of the caret
             base.OnClick(e);
-            // The click position is later treated as where a paste begins.
+            // A paste takes the caret again when it comes (see WndProc).
             CaretPosition = this.SelectionStart;
         }
         #endregion
@@ -50,6 +50,10 @@ namespace VelveRio
         /// <param name="m"></param>
         protected override void WndProc(ref Message m)
         {
+            // A paste begins where the caret is now, however it got there.
+            if (m.Msg == WM_PASTE)
+                CaretPosition = this.SelectionStart;
+
             // Base message
             base.WndProc(ref m);
 
@@ -61,8 +65,6 @@ namespace VelveRio
                 case WM_PASTE:
                     // Backup the caret position
                     int start = CaretPosition;
-                    // If the caret moved other than by typing or clicking before the paste, start
-                    // can exceed end and Substring throws.
                     int end = this.SelectionStart;
 
                     // Retreive the data in the clipboard
@@ -107,7 +109,11 @@ namespace VelveRio
                 // like DEL, INS, ;, :, ,, =, /*, *-, *+, CTRL+, ALT+ ...
                 // otherwise the key doesn't work
                 else if ((ModifierKeys & (Keys.Control | Keys.Alt)) == 0)
+                {
                     e.Handled = true;
+                    // A refused character brings no space either.
+                    HexKeyPressed = false;
+                }
             }
 
             // Ensure to let exactly one space between two hexa digit

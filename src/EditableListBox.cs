@@ -68,8 +68,10 @@ namespace VelveRio
                     this.Focus();
                     return;
                 // Escape (27) hides the box without writing its text back, so the item keeps its
-                // old value.
+                // old value. Hiding the box moves the focus, and LostFocus writes the box back, so
+                // the box gets the old value first.
                 case (char)27:
+                    textBox.Text = Items[this.SelectedIndex].ToString();
                     textBox.Hide();
                     this.Focus();
                     return;

@@ -898,14 +898,14 @@ namespace VelveRio
 			for (int i = 0; i < length; i++)
 			{
 				char c = strIn[i];
-				// Only digits and uppercase A-F are kept, so lowercase hex digits, spaces and
-				// separators are all dropped. For example, "3b:9F" becomes "39F".
-				bool isValid = ('0' <= c && c <= '9') || ('A' <= c && c <= 'F');
+				// Only hex digits are kept, lowercase ones upper-cased, so spaces and separators
+				// are dropped. For example, "3b:9F" becomes "3B9F".
+				bool isValid = ('0' <= c && c <= '9') || ('A' <= c && c <= 'F') || ('a' <= c && c <= 'f');
 
 				// If it's a valid character put it in the placeholder string
 				if (isValid)
 				{
-					cleanString += c;
+					cleanString += char.ToUpper(c);
 				}
 			}
 
@@ -966,7 +966,13 @@ namespace VelveRio
         #region Event Handler Methods
         private void timerUpdate_Tick(object sender, EventArgs e)
         {
+            // The update can call DoEvents, so the timer waits meanwhile and no tick runs another
+            // update inside it. A timer that the update released or replaced stays stopped.
+            Timer timer = (Timer)sender;
+            timer.Stop();
             this.UpdateReadersList();
+            if (timer == this.timerUpdate)
+                timer.Start();
         }
 
         /// <summary>

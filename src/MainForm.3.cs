@@ -538,8 +538,8 @@ namespace VelveRio
 		}
 
 		/// <summary>
-		/// Replaces the script with the file's "name = command" entries. If any line lacks '=', the
-		/// previous names and script are restored and nothing is loaded.
+		/// Replaces the script with the file's "name = command" entries. If any line lacks '=', or has
+		/// it first or last, the previous names and script are restored and nothing is loaded.
 		/// </summary>
 		private void LoadCommandList(string path){
 
@@ -573,10 +573,10 @@ namespace VelveRio
 				}
 
 				// Both header forms are skipped. Every other line, blank ones included, must
-				// contain '='.
+				// contain '=', neither first nor last.
 				if (line != "[Gem PC/SC Command File]" & line  != "[Command]"){
 					int equalPos = line.IndexOf('=');
-					if (equalPos <0)
+					if (equalPos <1 || equalPos + 2 > line.Length)
 					{
 						MessageBox.Show("The file could not be interpreted.\nPlease make sure it is a command file.","File error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 
@@ -614,7 +614,7 @@ namespace VelveRio
 				int index = listBoxCommandNames.SelectedIndex;
 				this.buttonSyntax.PerformClick();
 				if (index < 0)
-					listBoxCommandNames.SelectedIndex = 0;
+					listBoxCommandNames.SelectedIndex = index = 0;
 				else
 					listBoxCommandNames.SelectedIndex = index;
 
@@ -824,7 +824,9 @@ namespace VelveRio
 							MessageBox.Show("There are no readers in the list.\nThe program needs to be connected to a SmartCard in order to transmit APDU's.\nThe loop won't continue to execute.",
 								"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 							form.Close();
-							break;
+							UpdateLogTextBox(message);
+
+							return;
 						}
 
 						if (checkBoxLoopLog.Checked)

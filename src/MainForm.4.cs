@@ -129,6 +129,7 @@ namespace VelveRio
                     File.WriteAllText(path, this.textBoxLog.Text);
 
                 } // end if
+                saveDlg.Dispose();
 
             }
             else

@@ -450,11 +450,11 @@ namespace VelveRio
                             }
 
                             RecvData += "\nResponse Data: ";
-                            // The response length in the reply is big-endian, the opposite of the
-                            // length sent in the request, so it is reversed on little-endian
-                            // hosts. Bytes 00 05 give 5.
+                            // The response length in the reply is little-endian, as the length sent
+                            // in the request, so it is reversed on big-endian hosts. Bytes 05 00
+                            // give 5.
                             byte[] ResponseLen = new byte[2] { RecvBuffer[2], RecvBuffer[3] };
-                            if (BitConverter.IsLittleEndian)
+                            if (!BitConverter.IsLittleEndian)
                             {
                                 Array.Reverse(ResponseLen);
                             }

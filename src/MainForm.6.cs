@@ -202,8 +202,8 @@ namespace VelveRio
 
         /// <summary>
         /// Reads "key = value" lines as written by buttonSavePINstructure_Click. It returns false
-        /// at the first line without '='. Fields read before that line keep their newly loaded
-        /// values.
+        /// at the first line without '=', or with it first or last. Fields read before that line
+        /// keep their newly loaded values.
         /// </summary>
         bool LoadVerifyPINstructure(string path)
         {
@@ -213,7 +213,7 @@ namespace VelveRio
             string line = null;
             while ((line = structureFile.ReadLine()) != null) {
                 int delimiter = line.IndexOf('=');
-                if (delimiter < 0) {
+                if (delimiter < 1 || delimiter + 2 > line.Length) {
                     structureFile.Close();
                     MessageBox.Show("The file could not be interpreted." + "\n" + "Please make sure it is a verify PIN structure file.", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -271,7 +271,7 @@ namespace VelveRio
             string line = null;
             while ((line = structureFile.ReadLine()) != null) {
                 int delimiter = line.IndexOf('=');
-                if (delimiter < 0) {
+                if (delimiter < 1 || delimiter + 2 > line.Length) {
                     structureFile.Close();
                     MessageBox.Show("The file could not be interpreted." + "\n" + "Please make sure it is a modify PIN structure file.", "File error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;

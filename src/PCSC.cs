@@ -673,13 +673,13 @@ namespace VelveRio
         /// </summary>
         private static ushort m_nMaxNumberofReader = 10;
         /// <summary>
-        /// Only WaitReaderStatusChange reads this, and only ReleaseContext writes it (to 0);
-        /// EstablishContext returns its handle to the caller instead of storing it here.
+        /// Only WaitReaderStatusChange reads this. EstablishContext stores its handle here as well
+        /// as returning it to the caller, and ReleaseContext sets it to 0.
         /// </summary>
         private static uint m_hContext = 0;
         /// <summary>
         /// CardStatus and the two byte-array Transmit overloads return -1 while this is 0; Connect
-        /// hands its handle back to the caller without storing it here.
+        /// and Reconnect store the last connection here, and its protocol in m_dwActivePrt.
         /// </summary>
         private static uint m_hCardHandle = 0;
         /// <summary>
@@ -1083,6 +1083,8 @@ namespace VelveRio
                 // Both reserved arguments must be null.
                 status = SCardEstablishContext((uint)ContextScope, null, null, pContext);
             }
+            if (status == 0)
+                m_hContext = handle;
             return status;
         }
         #endregion
@@ -1119,9 +1121,9 @@ namespace VelveRio
         public static unsafe int Connect(uint context, string szReaderName, PCSC.Share ShareMode, PCSC.Protocol Protocols, ref uint Connection, ref uint ActiveProtocol)
         {
             int status = 0;
-            // Reader names are sent as ASCII bytes to the ANSI-resolved entry point; they are not
-            // null-terminated here.
-            byte[] abyReaderName = Encoding.ASCII.GetBytes(szReaderName);
+            // Reader names are sent as ASCII bytes to the ANSI-resolved entry point, null-terminated
+            // as it reads them.
+            byte[] abyReaderName = Encoding.ASCII.GetBytes(szReaderName + "\0");
 
             // The native call is never made without a context; -1 is returned instead of a PC/SC
             // code.
@@ -1131,6 +1133,11 @@ namespace VelveRio
             fixed (uint* pActiveProtocol = &ActiveProtocol)
             {
                 status = SCardConnect(context, abyReaderName, (uint)ShareMode, (uint)Protocols, (uint*)pConnection, (uint*)pActiveProtocol);
+            }
+            if (status == 0)
+            {
+                m_hCardHandle = Connection;
+                m_dwActivePrt = ActiveProtocol;
             }
             return status;
         }
@@ -1154,6 +1161,11 @@ namespace VelveRio
             fixed (uint* pActiveProtocol = &ActiveProtocol)
             {
                 status = SCardReconnect(Connection, (uint)ShareMode, (uint)Protocols, (uint)Initialization, (uint*)pActiveProtocol);
+            }
+            if (status == 0)
+            {
+                m_hCardHandle = Connection;
+                m_dwActivePrt = ActiveProtocol;
             }
             return status;
         }
@@ -1244,7 +1256,8 @@ namespace VelveRio
             // Input is the ATR buffer capacity, output the real ATR length.
             uint nATRLen = 32;
 
-            abyReaderName = Encoding.ASCII.GetBytes(szReaderName);
+            // The name is copied into the 64-byte buffer, which SCardStatus fills with the names.
+            Encoding.ASCII.GetBytes(szReaderName, 0, szReaderName.Length, abyReaderName, 0);
             uint buflen = 64;
             UInt32 ulState, ulProtocol, ulCount;
 
@@ -1444,7 +1457,7 @@ namespace VelveRio
 
             SCARD_READERSTATE[] rgReaderState = new SCARD_READERSTATE[1];
 
-            // Uses the shared m_hContext, which this class never sets to nonzero itself.
+            // Uses the shared m_hContext, the context that EstablishContext last established.
             if (m_hContext == 0)
                 return -1;
             rgReaderState[0].szReader = szReaderName;

@@ -27,7 +27,7 @@ namespace VelveRio
             // opening the form. The switch name is compared without regard to case.
             if (args.Length > 0) {
                 if (args[0].Split('=')[0].ToLower() == "/u") {
-                    string GUID = args[0].Split('=')[1];
+                    string GUID = args[0].Substring(args[0].IndexOf('=') + 1);
                     string path = Environment.SystemDirectory;
                     Guid productCode;
                     if (Guid.TryParse(GUID, out productCode)) {

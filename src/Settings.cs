@@ -34,7 +34,8 @@ namespace VelveRio
 
         /// <summary>
         /// Expects five "name=value" lines in a fixed order: Method, T0, T1, Protocol, Reconnect.
-        /// Values are read by position, not by name.
+        /// Values are read by position, not by name. A missing file, or a line or '=' short, gives
+        /// the defaults.
         /// </summary>
         public Settings(string filename)
         {
@@ -49,7 +50,7 @@ namespace VelveRio
                 Protocol = lines[3].Split('=')[1];
                 Reconnect = lines[4].Split('=')[1];
 
-            } catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException) {
+            } catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException || e is IndexOutOfRangeException) {
                 Method = "Shared";
                 T0 = true;
                 T1 = true;

@@ -22,6 +22,7 @@ typedef int32_t LONG;
 
 #define SCARD_S_SUCCESS 0
 #define SCARD_E_INVALID_VALUE ((LONG)0x80100011)
+#define SCARD_E_INSUFFICIENT_BUFFER ((LONG)0x80100008)
 #define SCARD_E_UNKNOWN_READER ((LONG)0x80100009)
 #define SCARD_E_SHARING_VIOLATION ((LONG)0x8010000B)
 #define SCARD_E_NO_SMARTCARD ((LONG)0x8010000C)
@@ -33,6 +34,9 @@ typedef int32_t LONG;
 #define SHARE_DIRECT 3
 #define RESET_CARD 1
 #define UNPOWER_CARD 2
+
+#define SCARD_PRESENT 2          /* SCardStatus's states */
+#define SCARD_SPECIFIC 6
 
 #define STATE_CHANGED 0x0002
 #define STATE_EMPTY 0x0010
@@ -481,8 +485,8 @@ static LONG Feature(Connection *c, int tag, const unsigned char *in, int length,
         n = CardCommand(r, in + 4, length - 4, out + 4);
         out[0] = in[1];
         out[1] = in[0];
-        out[2] = (unsigned char)((n - 2) >> 8);
-        out[3] = (unsigned char)(n - 2);
+        out[2] = (unsigned char)(n - 2);            /* the length, little-endian as in the request */
+        out[3] = (unsigned char)((n - 2) >> 8);
         n += 4;
         break;
     default:
@@ -580,21 +584,15 @@ LONG SCardConnect(DWORD hContext, const char *szReader, DWORD dwShareMode, DWORD
                   DWORD *phCard, DWORD *pdwActiveProtocol)
 {
     int reader = -1, i;
-    size_t longest = 0;
     DWORD active = 0;
     LONG status;
 
     if (!KnownContext(hContext) || szReader == NULL)
         return SCARD_E_INVALID_VALUE;
     LoadReaders();
-    /* The name may come without its NUL: the longest listed name it starts with is the reader. */
-    for (i = 0; i < numberOfReaders; i++) {
-        size_t length = strlen(readers[i].name);
-        if (readers[i].listed && length > longest && strncmp(szReader, readers[i].name, length) == 0) {
+    for (i = 0; i < numberOfReaders; i++)
+        if (readers[i].listed && strcmp(szReader, readers[i].name) == 0)
             reader = i;
-            longest = length;
-        }
-    }
     if (reader < 0)
         return SCARD_E_UNKNOWN_READER;
     status = Negotiate(reader, dwShareMode, dwPreferredProtocols, NULL, &active);
@@ -669,6 +667,41 @@ LONG SCardTransmit(DWORD hCard, const SCARD_IO_REQUEST *pioSendPci, const unsign
         return SCARD_E_INVALID_VALUE;
     memcpy(pbRecvBuffer, reply, n);
     *pcbRecvLength = (DWORD)n;
+    return SCARD_S_SUCCESS;
+}
+
+LONG SCardStatus(DWORD hCard, char *szReaderName, DWORD *pcchReaderLen, DWORD *pdwState, DWORD *pdwProtocol,
+                 unsigned char *pbAtr, DWORD *pcbAtrLen)
+{
+    Connection *c = FindConnection(hCard);
+    Reader *r = NULL;
+    DWORD needed;
+    LONG status;
+
+    if (c == NULL || pcchReaderLen == NULL || pcbAtrLen == NULL)
+        return SCARD_E_INVALID_VALUE;
+    LoadReaders();
+    if ((status = CardOf(c, &r)) != SCARD_S_SUCCESS)
+        return status;
+    /* The names are a multi-string: the reader's name, its NUL and the NUL that ends the list. */
+    needed = (DWORD)strlen(r->name) + 2;
+    if (szReaderName != NULL) {
+        if (*pcchReaderLen < needed)
+            return SCARD_E_INSUFFICIENT_BUFFER;
+        memcpy(szReaderName, r->name, needed - 1);
+        szReaderName[needed - 1] = 0;
+    }
+    if (pbAtr != NULL) {
+        if (*pcbAtrLen < (DWORD)r->atrlen)
+            return SCARD_E_INSUFFICIENT_BUFFER;
+        memcpy(pbAtr, r->atr, r->atrlen);
+    }
+    *pcchReaderLen = needed;
+    *pcbAtrLen = (DWORD)r->atrlen;
+    if (pdwState != NULL)
+        *pdwState = c->share == SHARE_DIRECT ? SCARD_PRESENT : SCARD_SPECIFIC;
+    if (pdwProtocol != NULL)
+        *pdwProtocol = c->protocol;
     return SCARD_S_SUCCESS;
 }
 

@@ -236,10 +236,24 @@ namespace VelveRio.Tests
                 Assert.Equal("There is a problem with the ATR.", h.Text("labelATRstatus"));
                 Assert.Equal("Bytes with Errors:\r\nTCK\r\n", h.Text("textBoxByteInfo"));
 
+                // TD3 announces a TD4, which has no box but comes before the historical bytes.
+                h.Type("textBoxCardATR", "3B 82 80 80 81 01 41 42 01");
+                Assert.Empty(h.Answer(() => h.Click("tabPageATR", "buttonParseATR")));
+                Assert.Equal("41 42", h.Text("textBoxHistoricalBytes"));
+                Assert.Equal("ATR is OK.", h.Text("labelATRstatus"));
+
                 h.Type("textBoxCardATR", "3B 16 96");
                 Assert.StartsWith("Wrong ATR.", h.Answer(() => h.Click("tabPageATR", "buttonParseATR")).Single());
                 Assert.Equal("3B 16 96", h.Text("textBoxCardATR"));
                 Assert.Equal("", h.Text("textBoxTS"));
+
+                // A click at the end, the caret moved back by the arrow keys, then a paste there.
+                CustomTextBox atr = h.Get<CustomTextBox>("textBoxCardATR");
+                atr.SelectionStart = atr.TextLength;
+                typeof(CustomTextBox).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(atr, new object[] { EventArgs.Empty });
+                atr.SelectionStart = 2;
+                typeof(CustomTextBox).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(atr, new object[] { Message.Create(atr.Handle, 0x0302, IntPtr.Zero, IntPtr.Zero) });
+                Assert.Equal("3B 16 96", h.Text("textBoxCardATR"));
 
                 h.Type("textBoxCardATR", "");
                 Assert.Equal("There is no ATR to parse.", h.Answer(() => h.Click("tabPageATR", "buttonParseATR")).Single());
@@ -294,6 +308,12 @@ namespace VelveRio.Tests
                 TextBox edit = (TextBox)names.GetType().GetField("textBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(names);
                 edit.Text = "Select";
                 names.GetType().GetMethod("textBox_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(names, new object[] { edit, new KeyPressEventArgs('\r') });
+                Assert.Equal("Select", names.Items[0]);
+                // Escape leaves the name as it was.
+                names.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(names, new object[] { EventArgs.Empty });
+                edit.Text = "Other";
+                names.GetType().GetMethod("textBox_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(names, new object[] { edit, new KeyPressEventArgs((char)27) });
+                Application.DoEvents();
                 Assert.Equal("Select", names.Items[0]);
 
                 Assert.Contains("(X.Y)", h.Answer(() => h.Click("tabPageAPDUscript", "buttonAPDUhelp")).Single());
@@ -355,6 +375,11 @@ namespace VelveRio.Tests
                     h.Get<TextBox>("textBoxAPDUscriptAnswer").Lines);
                 Assert.Equal(2, h.Get<ListBox>("listBoxCommandNames").SelectedIndex);
                 Assert.Contains("Command: 00 20 00 00 04 31 32 33 34\r\n  Answer: 90 00", h.Log);
+
+                // Syntax leaves no command selected: the first is sent, and the second selected.
+                h.Click("tabPageAPDUscript", "buttonSyntax");
+                h.Click("tabPageAPDUscript", "buttonTransmitNext");
+                Assert.Equal(1, h.Get<ListBox>("listBoxCommandNames").SelectedIndex);
             }
         }
 
@@ -481,9 +506,9 @@ namespace VelveRio.Tests
                 Assert.StartsWith("16 characters can be displayed on a single line.", h.Text("textBoxPinPadAnswer"));
 
                 Choose(h, "MCT_UNIVERSAL");
-                h.Type("textBoxBuffer", "00 A4 04 00");
+                h.Type("textBoxBuffer", "00 B0 00 00 02");
                 Execute(h, "MCT_UNIVERSAL");
-                Assert.Equal("SAD: 00(sender is ICC1).\r\nDAD: 02 (receiver is HOST).\r\nResponse Data: \r\nStatus: 90 00 (Process completed normally).",
+                Assert.Equal("SAD: 00(sender is ICC1).\r\nDAD: 02 (receiver is HOST).\r\nResponse Data: 00 00 \r\nStatus: 90 00 (Process completed normally).",
                     h.Text("textBoxPinPadAnswer"));
 
                 Choose(h, "CCID_ESC_COMMAND(Dalmevik)");

@@ -11,11 +11,11 @@ namespace VelveRio.Tests
     public class RulesTests
     {
         [Fact]
-        public void CorrectSyntaxKeepsUpperCaseHexAndPadsTheLastNibble()
+        public void CorrectSyntaxKeepsHexUpperCasedAndPadsTheLastNibble()
         {
             using (FormHarness h = new FormHarness()) {
                 Assert.Equal("00 A4 04 00", h.Call("CorrectSyntax", "00A4:0400"));
-                Assert.Equal("39 0F", h.Call("CorrectSyntax", "3b9F"));
+                Assert.Equal("3B 9F", h.Call("CorrectSyntax", "3b9F"));
                 Assert.Equal("0F", h.Call("CorrectSyntax", "F"));
                 Assert.Equal("", h.Call("CorrectSyntax", "xyz"));
             }
@@ -97,6 +97,23 @@ namespace VelveRio.Tests
                 Assert.False(loaded);
                 Assert.Equal("11", h.Text("textBoxbTimeOut"));
                 Assert.Equal("00", h.Text("textBoxbNumberMessage"));
+            }
+        }
+
+        [Fact]
+        public void TheSharedContextAndCardHandleAreTheLastEstablishedAndConnected()
+        {
+            using (FormHarness h = new FormHarness()) {
+                h.Click("tabPageConnection", "buttonConnect");
+                PCSC.SmartCardStatus state = PCSC.SmartCardStatus.Unknwown;
+                PCSC.Protocol protocol = 0;
+                string atr = "", answer = "";
+
+                Assert.Equal(0, PCSC.CardStatus(FormHarness.ProxDU, ref state, ref protocol, ref atr));
+                Assert.Equal(FormHarness.ProxDUCard + " ", atr);
+                Assert.Equal(0, PCSC.Transmit(new byte[] { 0x00, 0xB0, 0x00, 0x00, 0x02 }, 5, ref answer));
+                Assert.Equal("00 00 90 00 ", answer);
+                Assert.Equal(0, PCSC.WaitReaderStatusChange(FormHarness.ProxDU, PCSC.State.Unaware, PCSC.Event.Unaware, 0));
             }
         }
 

@@ -26,15 +26,21 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void AMissingFileOrFolderGivesTheDefaults()
+        public void AMissingFileOrFolderOrAShortFileGivesTheDefaults()
         {
-            Settings settings = new Settings(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "settings.ini"));
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "Method=Exclusive", "T0=false" });
 
-            Assert.Equal("Shared", settings.Method);
-            Assert.True(settings.T0);
-            Assert.True(settings.T1);
-            Assert.Equal("Optimal", settings.Protocol);
-            Assert.Equal("Warm", settings.Reconnect);
+            foreach (string path in new[] { Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "settings.ini"), file }) {
+                Settings settings = new Settings(path);
+
+                Assert.Equal("Shared", settings.Method);
+                Assert.True(settings.T0);
+                Assert.True(settings.T1);
+                Assert.Equal("Optimal", settings.Protocol);
+                Assert.Equal("Warm", settings.Reconnect);
+            }
+            File.Delete(file);
         }
 
         [Fact]
