@@ -773,7 +773,8 @@ namespace VelveRio
 								this.listBoxCommandNames.SelectedIndex = i;
 								this.listBoxCommandNames_Click(this.listBoxCommandNames,new System.EventArgs());
 
-								if(CardReaders[IndexOfSelectedReader].Connected && !(CardReaders[IndexOfSelectedReader].Share == PCSC.Share.Direct))
+								// The click can let the timer run, which empties the list when the reader is gone.
+								if(this.listViewReader.Items.Count > 0 && CardReaders[IndexOfSelectedReader].Connected && !(CardReaders[IndexOfSelectedReader].Share == PCSC.Share.Direct))
 								{
 
 									string answer = "";
