@@ -177,8 +177,8 @@ namespace VelveRio
                 Bytes[IndexBytes] = temp[IndexTemp++];
             }
             IndexBytes++;
-            // A TD byte is stored only up to slot 13 (TD3). Bit 8 set in TD3 reads a TD4 into TD4
-            // instead, and any further groups are not read.
+            // A TD byte is stored only up to slot 13 (TD3). Bit 8 set in TD3 puts the TD4 byte in the
+            // TD4 field instead, and any further groups are not read.
             if ((t0 & 0b10000000) == 0b10000000 & IndexBytes <= 14)
             {
                 Bytes[IndexBytes] = temp[IndexTemp];
