@@ -18,15 +18,15 @@ namespace VelveRio
         int[] Bytes = new int[33];
 
         string ATRstring;
-        int[] temp;
+        int[] Input;
         
         /// <summary>
         /// Cursor into the raw input bytes. It starts at 2 because TS and T0 are copied before the
         /// interface bytes are walked.
         /// </summary>
-        public int IndexTemp = 2;
+        public int IndexInput = 2;
         /// <summary>
-        /// Cursor into the fixed Bytes layout. It is kept separate from IndexTemp because absent
+        /// Cursor into the fixed Bytes layout. It is kept separate from IndexInput because absent
         /// interface bytes advance this cursor but consume no input.
         /// </summary>
         public int IndexBytes = 2;
@@ -127,29 +127,29 @@ namespace VelveRio
         private void create(int[] bytes, string str)
         {
 
-            temp = bytes;
+            Input = bytes;
             ATRstring = str;
             for (int i = 0; i < 33; i++)
             {
                 Bytes[i] = 256;
             }
-            Bytes[0] = temp[0];
-            Bytes[1] = temp[1];
+            Bytes[0] = Input[0];
+            Bytes[1] = Input[1];
             // The low nibble of T0 is the historical byte count K, in the range 0 to 15.
             Historical = Bytes[1] & 0b00001111;
             CheckPresence();
             // Historical bytes go into the unused slots after the interface bytes. Their raw
-            // positions are consumed here, which leaves IndexTemp at the TCK position.
+            // positions are consumed here, which leaves IndexInput at the TCK position.
             for (int i = 0; i < Historical; i++)
             {
-                Bytes[IndexBytes++] = temp[IndexTemp++];
+                Bytes[IndexBytes++] = Input[IndexInput++];
             }
             // TCK is expected only if some TDi offers a protocol other than T = 0. If it is
-            // expected but the input has no byte left, indexing temp throws.
+            // expected but the input has no byte left, indexing Input throws.
             if ((Bytes[5] & 0b00001111) != 0 || (Bytes[9] & 0b00001111) != 0 || (Bytes[13] & 0b00001111) != 0)
             {
                 IndexBytes = 32;
-                Bytes[IndexBytes] = temp[IndexTemp];
+                Bytes[IndexBytes] = Input[IndexInput];
             }
             InitializePresence();
         }
@@ -164,29 +164,29 @@ namespace VelveRio
             byte t0 = (byte)Bytes[IndexBytes - 1];
             if ((t0 & 0b00010000) == 0b00010000)
             {
-                Bytes[IndexBytes] = temp[IndexTemp++];
+                Bytes[IndexBytes] = Input[IndexInput++];
             }
             IndexBytes++;
             if ((t0 & 0b00100000) == 0b00100000)
             {
-                Bytes[IndexBytes] = temp[IndexTemp++];
+                Bytes[IndexBytes] = Input[IndexInput++];
             }
             IndexBytes++;
             if ((t0 & 0b01000000) == 0b01000000)
             {
-                Bytes[IndexBytes] = temp[IndexTemp++];
+                Bytes[IndexBytes] = Input[IndexInput++];
             }
             IndexBytes++;
             // A TD byte is stored only up to slot 13 (TD3). Bit 8 set in TD3 puts the TD4 byte in the
             // TD4 field instead, and any further groups are not read.
             if ((t0 & 0b10000000) == 0b10000000 & IndexBytes <= 14)
             {
-                Bytes[IndexBytes] = temp[IndexTemp];
-                IndexTemp++;
+                Bytes[IndexBytes] = Input[IndexInput];
+                IndexInput++;
             }
             else if ((t0 & 0b10000000) == 0b10000000)
             {
-                TD4 = temp[IndexTemp++];
+                TD4 = Input[IndexInput++];
             }
             // Stops the cursor at 14 so that, after TD3, the final call fills only TA4 to TC4 and
             // then ends.
@@ -206,7 +206,6 @@ namespace VelveRio
 
         /// <summary>
         /// Must run after create has filled Bytes, since presence is derived from the 256 markers.
-        /// The key for the check byte is spelled "TKC", and GetTCK looks it up under that name.
         /// </summary>
         private void InitializePresence()
         {
@@ -227,7 +226,7 @@ namespace VelveRio
             presence.Add("TA4", str[14] != null);
             presence.Add("TB4", str[15] != null);
             presence.Add("TC4", str[16] != null);
-            presence.Add("TKC", str[32] != null);
+            presence.Add("TCK", str[32] != null);
         }
 
 
@@ -238,7 +237,7 @@ namespace VelveRio
         /// </summary>
         private byte TCK()
         {
-            int offset = 0;
+            int checksum = 0;
             string[] hexvaluessplit = ToStringArray();
             for (int i = 1; i < 32; i++)
             {
@@ -246,14 +245,14 @@ namespace VelveRio
                 {
                     int n = int.Parse(hexvaluessplit[i],
                    System.Globalization.NumberStyles.HexNumber);
-                    offset ^= n;
+                    checksum ^= n;
                 }
             }
             if (TD4 != 256)
             {
-                offset ^= TD4;
+                checksum ^= TD4;
             }
-            return (byte)offset;
+            return (byte)checksum;
         }
 
         /// <summary>
@@ -356,10 +355,10 @@ namespace VelveRio
         public int getLength()
         {
             int count = 0;
-            string[] temporal = ToStringArray();
+            string[] slots = ToStringArray();
             for (int i = 0; i < 33; i++)
             {
-                if(temporal[i] != null)
+                if(slots[i] != null)
                 {
                     count++;
                 }
@@ -856,11 +855,11 @@ namespace VelveRio
         private string GetTCK()
         {
             string str = "";
-            if (presence["TKC"])
+            if (presence["TCK"])
             {
                 // The computed XOR is compared with the last input byte. This assumes TCK ends the
                 // input string.
-                if (TCK() == temp[temp.Length - 1])
+                if (TCK() == Input[Input.Length - 1])
                 {
                     str += "TCK is correct.";
                 }

@@ -661,9 +661,9 @@ namespace VelveRio
                     {
                         List<byte> ParametersList = new List<byte>();
 
-                        string[] Timer = textBoxwDisplayTime.Text.Split(' ');
-                        ParametersList.Add((byte)Convert.ToInt16(Timer[0], 16));
-                        ParametersList.Add((byte)Convert.ToInt16(Timer[1], 16));
+                        string[] DisplayTimeArray = textBoxwDisplayTime.Text.Split(' ');
+                        ParametersList.Add((byte)Convert.ToInt16(DisplayTimeArray[0], 16));
+                        ParametersList.Add((byte)Convert.ToInt16(DisplayTimeArray[1], 16));
                         // wDisplayTime is typed most significant byte first, so the two bytes are
                         // swapped to little-endian on little-endian hosts. "01 F4" is sent as F4
                         // 01.
@@ -695,18 +695,18 @@ namespace VelveRio
                     {
                         Byte[] Buffer = new byte[5];
                         Byte KeyPressed = 255;
-                        string[] Time = textBoxwWaitTime.Text.Split(' ');
+                        string[] WaitTimeArray = textBoxwWaitTime.Text.Split(' ');
 
                         // wWaitTime uses the same byte swap as wDisplayTime. "00 0A" is sent as 0A
                         // 00.
-                        Byte[] Timer2 = new Byte[2] { (byte)Convert.ToInt16(Time[0], 16), (byte)Convert.ToInt16(Time[1], 16) };
+                        Byte[] WaitTime = new Byte[2] { (byte)Convert.ToInt16(WaitTimeArray[0], 16), (byte)Convert.ToInt16(WaitTimeArray[1], 16) };
                         if (BitConverter.IsLittleEndian)
                         {
-                            Array.Reverse(Timer2);
+                            Array.Reverse(WaitTime);
                         }
 
-                        Buffer[0] = Timer2[0];
-                        Buffer[1] = Timer2[1];
+                        Buffer[0] = WaitTime[0];
+                        Buffer[1] = WaitTime[1];
                         Buffer[2] = (byte)Convert.ToInt16(textBoxbMode.Text, 16);
                         Buffer[3] = (byte)Convert.ToInt16(textBoxbPosX.Text, 16);
                         Buffer[4] = (byte)Convert.ToInt16(textBoxbPosY.Text, 16);

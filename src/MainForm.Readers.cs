@@ -775,12 +775,12 @@ namespace VelveRio
 			this.textBoxCurrentW.Text = this.CardReaders[this.IndexOfSelectedReader].GetAttribute("CurrentW");
 
 			// Retrieve the Dalmevik driver information if a Dalmevik Reader controls the device
-			string idkTagcheck = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("FirmwareVersion");
+			string firmwareVersion = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("FirmwareVersion");
 			// The "gem"-specific fields are filled only when the FirmwareVersion text contains
 			// "gem". Otherwise they keep the empty values set by ClearAttributes.
-			if (idkTagcheck.ToLower().Contains("gem"))
+			if (firmwareVersion.ToLower().Contains("gem"))
 			{
-				this.textBoxFirmware.Text = idkTagcheck;
+				this.textBoxFirmware.Text = firmwareVersion;
 				this.textBoxFirmwareManufacturer.Text = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("FirmwareManufacturerName");
 				this.textBoxCurrentVoltage.Text = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("CardCurrentVoltage");
 				this.textBoxColdResetDelay.Text = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("ColdResetDelay");
@@ -832,7 +832,7 @@ namespace VelveRio
 		/// </summary>
 		private void GetPinPadFeatures()
         {
-            bool found_modify = false;
+            bool found_escape = false;
 
             // Arrange Features List - Error if Reader not PCSCv2 Compliant
             FeaturesList.Clear();
@@ -850,10 +850,10 @@ namespace VelveRio
                 {
                     // State the features enabled by the Reader
                     int tag = this.CardReaders[this.IndexOfSelectedReader].Features[i * 6];
-                    // Remember whether FEATURE_MODIFY_PIN_DIRECT was reported
+                    // Remember whether FEATURE_CCID_ESC_COMMAND was reported
                     if (tag == 0x13)
                     {
-                        found_modify = true;
+                        found_escape = true;
                     }
 
                     // If the value is a known tag, use the names, otherwise add the tag value
@@ -869,10 +869,10 @@ namespace VelveRio
             }
 
             // check if the firmware is Dalmevik or not
-            string idkTagcheck = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("FirmwareVersion");
+            string firmwareVersion = this.CardReaders[this.IndexOfSelectedReader].GetDalmevikAttribute("FirmwareVersion");
             // A "gem" firmware that did not report tag 0x13 still gets the entry stored under key
             // 254 appended to the list.
-            if (!found_modify && idkTagcheck.ToLower().Contains("gem"))
+            if (!found_escape && firmwareVersion.ToLower().Contains("gem"))
             {
                 FeaturesList.Add(PCSC.Features[254]);
             }

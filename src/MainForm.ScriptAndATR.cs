@@ -544,12 +544,12 @@ namespace VelveRio
 		private void LoadCommandList(string path){
 
 			// Emptiness is judged by the name list, not the text box.
-			bool tbEmpty = this.listBoxCommandNames.Items.Count == 0;
+			bool namesEmpty = this.listBoxCommandNames.Items.Count == 0;
 			object[] lbOld = null;
 			string scriptOld = "";
 
 			// In case something goes wrong, old script is saved to reconstruct it
-			if (!tbEmpty){
+			if (!namesEmpty){
 				lbOld = new object[this.listBoxCommandNames.Items.Count];
 				this.listBoxCommandNames.Items.CopyTo(lbOld, 0);
 				scriptOld = this.textBoxAPDUscriptCommand.Text;
@@ -580,7 +580,7 @@ namespace VelveRio
 					{
 						MessageBox.Show("The file could not be interpreted.\nPlease make sure it is a command file.","File error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 
-						if (!tbEmpty){
+						if (!namesEmpty){
 							this.listBoxCommandNames.Items.Clear();
 							foreach(string item in lbOld)
 								this.listBoxCommandNames.Items.Add(item);
@@ -709,9 +709,9 @@ namespace VelveRio
 
 			Application.DoEvents();
 
-			int commandlenght = this.listBoxCommandNames.Items.Count;
+			int commandCount = this.listBoxCommandNames.Items.Count;
 
-			if (commandlenght > 0){
+			if (commandCount > 0){
 
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
 				saveFileDialog.Title = "Save APDU loop log.";
