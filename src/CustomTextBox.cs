@@ -164,24 +164,14 @@ namespace VelveRio
         /// <returns>String in hex format with standard space separator</returns>
         private string CorrectSyntax(string inputString)
         {
-            // Chars for comparison
-            char ch;
-            // Only assigned, never read.
-            bool isHex;
             StringBuilder sb;
 
             // Go through the input string chars
-            foreach (char c in inputString)
+            foreach (char ch in inputString)
             {
-                ch = c;
-
-                // If the char is an hexadecimal digit, check if it is correct
-                if (('0' <= ch && ch <= '9') || ('A' <= ch && ch <= 'F') || ('a' <= ch && ch <= 'f'))
-                    isHex = true;
-                // Else
-                else
+                // If the char is not an hexadecimal digit, remove it
+                if (!(('0' <= ch && ch <= '9') || ('A' <= ch && ch <= 'F') || ('a' <= ch && ch <= 'f')))
                 {
-                    isHex = false;
                     // New string to remove invalid char
                     sb = new StringBuilder(inputString);
                     // Removes the first occurrence of that character, which is the same character,

@@ -402,8 +402,8 @@ namespace VelveRio
                         {
                             Array.Reverse(ulDataLengthBytes);
                         }
-                        ParametersList.Add((byte)ulDataLengthBytes[0]);
-                        ParametersList.Add((byte)ulDataLengthBytes[1]);
+                        ParametersList.Add(ulDataLengthBytes[0]);
+                        ParametersList.Add(ulDataLengthBytes[1]);
                         for (int i = 0; i < BufferArray.Length; i++)
                         {
                             ParametersList.Add((byte)Convert.ToInt16(BufferArray[i], 16));
@@ -494,7 +494,7 @@ namespace VelveRio
                             // The first byte is characters per line and the second is the number
                             // of lines. Here they are printed in the order lines, then characters.
                             PropStruct = "The size of a possible display is " + r[1] + " lines with ";
-                            PropStruct += ((int)r[0]) + " characters per line.\n\n";
+                            PropStruct += r[0] + " characters per line.\n\n";
 
                             if (RecvBuffer[2] != 0)
                             {
@@ -761,7 +761,6 @@ namespace VelveRio
                             // moved past tag and length inside the body.
                             for (int i = 0; i < RecvBuffer.Length; i += length, TLVArray += "\n")
                             {
-                                tag = 0;
                                 tag = RecvBuffer[i];
                                 // A buffer that ends right after a tag byte throws here. The
                                 // exception is caught and reported as the input error.

@@ -184,7 +184,7 @@ namespace VelveRio
             // than empty, so a later run still has a valid count.
             textBoxAPDUscriptCommand.Text = "";
             textBoxAPDUscriptAnswer.Text = "";
-            this.textBoxLoops.Text = (1).ToString();
+            this.textBoxLoops.Text = "1";
 
         } // end buttonClearAPDU_Click
 

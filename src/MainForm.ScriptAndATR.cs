@@ -1017,7 +1017,7 @@ namespace VelveRio
 		private void radioButtonATR_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RadioButton rb  = sender as RadioButton;
-			string bytename = rb.Text.Substring(0,rb.Text.Length);
+			string bytename = rb.Text;
 			// Byte info is only shown on check, and only once an ATR has been parsed.
 			if (rb.Checked && (CardATR!= null))
 				this.textBoxByteInfo.Text = CardATR.getByte(bytename).Replace("\n","\r\n");

@@ -885,7 +885,7 @@ namespace VelveRio
         {
             // Device type 0x31 with method 0 and access 0; e.g. code 3400 gives (0x31 << 16) |
             // (3400 << 2) = 0x313520.
-            return CTL_CODE((int)0x00000031, (uint)Code, (uint)0, (uint)0);
+            return CTL_CODE(0x00000031, (uint)Code, 0, 0);
         }
         #endregion
 
@@ -1132,7 +1132,7 @@ namespace VelveRio
             fixed (uint* pConnection = &Connection)
             fixed (uint* pActiveProtocol = &ActiveProtocol)
             {
-                status = SCardConnect(context, abyReaderName, (uint)ShareMode, (uint)Protocols, (uint*)pConnection, (uint*)pActiveProtocol);
+                status = SCardConnect(context, abyReaderName, (uint)ShareMode, (uint)Protocols, pConnection, pActiveProtocol);
             }
             if (status == 0)
             {
@@ -1160,7 +1160,7 @@ namespace VelveRio
             // card.
             fixed (uint* pActiveProtocol = &ActiveProtocol)
             {
-                status = SCardReconnect(Connection, (uint)ShareMode, (uint)Protocols, (uint)Initialization, (uint*)pActiveProtocol);
+                status = SCardReconnect(Connection, (uint)ShareMode, (uint)Protocols, (uint)Initialization, pActiveProtocol);
             }
             if (status == 0)
             {
@@ -1213,7 +1213,7 @@ namespace VelveRio
                 return -1;
 
             buflen = (uint)abyBuffer.Length;
-            status = SCardListReaders((uint)hContext, abyGrName, abyBuffer, (UInt32*)&buflen);
+            status = SCardListReaders(hContext, abyGrName, abyBuffer, &buflen);
             if (status != 0)
                 return status;
             // The entire buffer is decoded, including unused zero bytes, so the scan below ends at
@@ -1265,7 +1265,7 @@ namespace VelveRio
             // supplies the name buffer.
             if (m_hCardHandle == 0)
                 return -1;
-            status = SCardStatus((uint)m_hCardHandle, abyReaderName, &buflen, (uint*)&ulState, (uint*)&ulProtocol, m_abATR, &nATRLen);
+            status = SCardStatus(m_hCardHandle, abyReaderName, &buflen, &ulState, &ulProtocol, m_abATR, &nATRLen);
 
             szATR = "";
             if (status == 0)
@@ -1428,15 +1428,15 @@ namespace VelveRio
             // instead of waiting for a change.
             rgReaderState[0].dwCurrentState = (uint)PCSC.State.Unaware;
             rgReaderState[0].dwEventState = (uint)PCSC.State.Unaware;
-            rgReaderState[0].cbAtr = (uint)0;
+            rgReaderState[0].cbAtr = 0;
             rgReaderState[0].rgbAtr = null;
-            rgReaderState[0].pvUserData = (IntPtr)0;
+            rgReaderState[0].pvUserData = IntPtr.Zero;
 
             status = SCardGetStatusChange(
                 context,
                 dwTimeOut,
                 rgReaderState,
-                (uint)1);
+                1);
             if (status == 0)
                 ReaderState = (State)rgReaderState[0].dwEventState;
             return status;
@@ -1465,12 +1465,12 @@ namespace VelveRio
             // 0xFFFFFFFF waits without limit.
             rgReaderState[0].dwCurrentState = (uint)CurrentReaderState;
             rgReaderState[0].dwEventState = (uint)ReaderEvent;
-            rgReaderState[0].cbAtr = (uint)0;
+            rgReaderState[0].cbAtr = 0;
             rgReaderState[0].rgbAtr = null;
-            rgReaderState[0].pvUserData = (IntPtr)0;
+            rgReaderState[0].pvUserData = IntPtr.Zero;
 
             // The resulting event state is not passed back; only the status code is returned.
-            status = SCardGetStatusChange(m_hContext, dwTimeOut, rgReaderState, (uint)1);
+            status = SCardGetStatusChange(m_hContext, dwTimeOut, rgReaderState, 1);
             return status;
         }
         #endregion

@@ -45,8 +45,8 @@ namespace VelveRio
                 Method = lines[0].Split('=')[1];
                 // Only the exact lowercase text "true" counts as true. Any other value, including
                 // "True", gives false.
-                T0 = (lines[1].Split('=')[1] == "true") ? true : false;
-                T1 = (lines[2].Split('=')[1] == "true") ? true : false;
+                T0 = lines[1].Split('=')[1] == "true";
+                T1 = lines[2].Split('=')[1] == "true";
                 Protocol = lines[3].Split('=')[1];
                 Reconnect = lines[4].Split('=')[1];
 
