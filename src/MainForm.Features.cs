@@ -185,8 +185,8 @@ namespace VelveRio
                 if (s == "CCID_ESC_COMMAND(Dalmevik)")
                 {
                     // The escape command has no entry in the Features buffer, so its control code
-                    // is built from function number 2048.
-                    controlCode = PCSC.SCARD_CTL_CODE(2048);
+                    // is built from the vendor IFD exchange function.
+                    controlCode = PCSC.SCARD_CTL_CODE((int)PCSC.ControlCodes.IOCTL_SMARTCARD_VENDOR_IFD_EXCHANGE);
                 }
                 else
                 {

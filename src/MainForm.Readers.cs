@@ -303,7 +303,7 @@ namespace VelveRio
                 // If the retVal is 0 then the function call was successful
                 // Update the list item image according to the retVal and the state
                 // Print a log to TextBox
-                if (retVal == 0)
+                if (retVal == PCSC.SCARD_S_SUCCESS)
                 {
                     // Card is in the Reader
                     if (this.CardReaders[i].DictionaryState["Present"])

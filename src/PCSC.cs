@@ -976,7 +976,7 @@ namespace VelveRio
             // Reads the first four bytes little-endian whatever length was returned; e.g. bytes 01
             // 02 00 00 give 0x0201. Shorter attributes leave the remaining bytes at 0 from the
             // fresh buffer.
-            if (Ret == 0)
+            if (Ret == SCARD_S_SUCCESS)
                 uiAttr = ((uint)abAttr[3] << 24) + ((uint)abAttr[2] << 16) + ((uint)abAttr[1] << 8) + (uint)abAttr[0];
             return Ret;
         }
@@ -1003,7 +1003,7 @@ namespace VelveRio
                 (uint)attrib,
                 abAttr,
                 &dwAttrLenPtr);
-            if (Ret == 0)
+            if (Ret == SCARD_S_SUCCESS)
             {
                 // The ATR is binary, so it is shown as space-separated hex (e.g. "3B 8F 80 ") with
                 // a trailing space; every other attribute is decoded as ASCII text.
@@ -1083,7 +1083,7 @@ namespace VelveRio
                 // Both reserved arguments must be null.
                 status = SCardEstablishContext((uint)ContextScope, null, null, pContext);
             }
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
                 m_hContext = handle;
             return status;
         }
@@ -1134,7 +1134,7 @@ namespace VelveRio
             {
                 status = SCardConnect(context, abyReaderName, (uint)ShareMode, (uint)Protocols, pConnection, pActiveProtocol);
             }
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
             {
                 m_hCardHandle = Connection;
                 m_dwActivePrt = ActiveProtocol;
@@ -1162,7 +1162,7 @@ namespace VelveRio
             {
                 status = SCardReconnect(Connection, (uint)ShareMode, (uint)Protocols, (uint)Initialization, pActiveProtocol);
             }
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
             {
                 m_hCardHandle = Connection;
                 m_dwActivePrt = ActiveProtocol;
@@ -1214,7 +1214,7 @@ namespace VelveRio
 
             buflen = (uint)abyBuffer.Length;
             status = SCardListReaders(hContext, abyGrName, abyBuffer, &buflen);
-            if (status != 0)
+            if (status != SCARD_S_SUCCESS)
                 return status;
             // The entire buffer is decoded, including unused zero bytes, so the scan below ends at
             // the first empty entry.
@@ -1268,7 +1268,7 @@ namespace VelveRio
             status = SCardStatus(m_hCardHandle, abyReaderName, &buflen, &ulState, &ulProtocol, m_abATR, &nATRLen);
 
             szATR = "";
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
             {
                 for (ulCount = 0; ulCount < nATRLen; ulCount++)
                     szATR += string.Format("{0:X2} ", m_abATR[ulCount]);
@@ -1321,7 +1321,7 @@ namespace VelveRio
             strApduResponse = "";
             // Convert BYTE* to a half byte hex convert to string
             string[] arrB = new string[buflen];
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
             {
                 for (int n = 0; n < buflen; n++) arrB[n] = string.Format("{0:X2}", abyBuffer[n]);
                 strApduResponse = string.Join(" ", arrB);
@@ -1361,7 +1361,7 @@ namespace VelveRio
                             pbRecv,
                             &pcbRecv);
             strApduResponse = "";
-            if (nStatus == 0)
+            if (nStatus == SCARD_S_SUCCESS)
             {
                 for (uint i = 0; i < pcbRecv; ++i)
                 {
@@ -1437,7 +1437,7 @@ namespace VelveRio
                 dwTimeOut,
                 rgReaderState,
                 1);
-            if (status == 0)
+            if (status == SCARD_S_SUCCESS)
                 ReaderState = (State)rgReaderState[0].dwEventState;
             return status;
         }
