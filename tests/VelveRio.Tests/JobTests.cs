@@ -30,7 +30,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J01_StartListsTheReadersAndSelectsTheFirstDalmevikOne()
+        public void StartListsTheReadersAndSelectsTheFirstDalmevikOne()
         {
             using (FormHarness h = new FormHarness(FormHarness.Other + "||\n" + FormHarness.ProxDU + "|" + FormHarness.ProxDUCard + "|\n")) {
                 ListView list = h.Get<ListView>("listViewReader");
@@ -45,7 +45,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J02_ReleaseAndEstablishTheContextAndNoReaderIsLogged()
+        public void ReleaseAndEstablishTheContextAndNoReaderIsLogged()
         {
             using (FormHarness h = new FormHarness()) {
                 h.Get<Button>("buttonContext").PerformClick();
@@ -64,7 +64,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J03_TheTimerFollowsReadersAndCardsAndDropsAnInterruptedConnection()
+        public void TheTimerFollowsReadersAndCardsAndDropsAnInterruptedConnection()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -84,7 +84,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J04_HideAndShowTheReadersList()
+        public void HideAndShowTheReadersList()
         {
             using (FormHarness h = new FormHarness()) {
                 SplitContainer split = h.Get<SplitContainer>("splitContainer1");
@@ -101,7 +101,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J05_SelectingAReaderFillsTheCurrentReaderAndTheOpenTab()
+        public void SelectingAReaderFillsTheCurrentReaderAndTheOpenTab()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -118,7 +118,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J06_ConnectByTheChosenMethodAndProtocolsAndDisconnect()
+        public void ConnectByTheChosenMethodAndProtocolsAndDisconnect()
         {
             using (FormHarness h = new FormHarness()) {
                 h.Get<CheckBox>("checkBoxT0").Checked = false;
@@ -146,7 +146,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J07_TheReaderMenuConnectsResetsAndDisconnects()
+        public void TheReaderMenuConnectsResetsAndDisconnects()
         {
             using (FormHarness h = new FormHarness()) {
                 h.Menu("to Card (exclusive)");
@@ -167,7 +167,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J08_ChoicesAreSavedAndLoadedAtTheNextStart()
+        public void ChoicesAreSavedAndLoadedAtTheNextStart()
         {
             using (FormHarness h = new FormHarness()) {
                 Check(h, "radioButtonExclusive");
@@ -193,7 +193,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J09_AttributesOfTheConnectedReader()
+        public void AttributesOfTheConnectedReader()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -217,7 +217,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J10_TheATRIsReadParsedAndExplained()
+        public void TheATRIsReadParsedAndExplained()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -261,7 +261,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J11_ReconnectResetsTheCardAndReadsItsATRAgain()
+        public void ReconnectResetsTheCardAndReadsItsATRAgain()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -276,7 +276,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J12_ScriptEditingKeepsNumbersAndNamesInStep()
+        public void ScriptEditingKeepsNumbersAndNamesInStep()
         {
             using (FormHarness h = new FormHarness()) {
                 h.ShowTab("tabPageAPDUscript");
@@ -336,7 +336,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J13_ScriptFilesAreReadAndWrittenAndAWrongFileIsRefused()
+        public void ScriptFilesAreReadAndWrittenAndAWrongFileIsRefused()
         {
             using (FormHarness h = new FormHarness()) {
                 string file = h.File("start.apdu", "[Gem PC/SC Command File]\r\nSelect = 00 A4 04 00\r\nRead = 00 B0 00 00 02");
@@ -360,7 +360,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J14_TransmitNextSendsTheSelectedCommandAndSelectsTheNext()
+        public void TransmitNextSendsTheSelectedCommandAndSelectsTheNext()
         {
             using (FormHarness h = new FormHarness()) {
                 h.ShowTab("tabPageAPDUscript");
@@ -384,7 +384,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J15_TransmitScriptSendsEveryCommandOnceInOrder()
+        public void TransmitScriptSendsEveryCommandOnceInOrder()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -401,7 +401,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J16_PlaySendsTheScriptNTimesWithItsLoopLog()
+        public void PlaySendsTheScriptNTimesWithItsLoopLog()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -427,7 +427,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J16_TheProgressWindowInterruptsTheLoop()
+        public void TheProgressWindowInterruptsTheLoop()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.ProxDU);
@@ -469,7 +469,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J17_PinpadFeaturesAreListedShownAndRun()
+        public void PinpadFeaturesAreListedShownAndRun()
         {
             using (FormHarness h = new FormHarness()) {
                 Connect(h, FormHarness.Pinpad);
@@ -520,7 +520,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J18_PINStructuresAreSavedAndReadBack()
+        public void PINStructuresAreSavedAndReadBack()
         {
             using (FormHarness h = new FormHarness()) {
                 string modify = h.File("change.mpin", "bTimeOut = 1E\r\nbInsertionOffsetNew = 04");
@@ -545,7 +545,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J19_TheLogIsSavedAndClearedAfterYes()
+        public void TheLogIsSavedAndClearedAfterYes()
         {
             using (FormHarness h = new FormHarness()) {
                 string file = h.File("log.txt");
@@ -561,7 +561,7 @@ namespace VelveRio.Tests
         }
 
         [Fact]
-        public void J21_UninstallSwitchWithAProductCodeThatIsNoGUIDExitsWithoutAWindow()
+        public void UninstallSwitchWithAProductCodeThatIsNoGUIDExitsWithoutAWindow()
         {
             int forms = Application.OpenForms.Count;
 
