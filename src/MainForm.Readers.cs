@@ -1003,6 +1003,7 @@ namespace VelveRio
                         // If an error occured while trying to establish the context
                     else
                     {
+                        this.buttonConnect.Enabled = false;
                         this.UpdateLogTextBox(this.context.output);
                         // A missing reader is only logged; every other failure also shows a
                         // message box.
@@ -1030,6 +1031,9 @@ namespace VelveRio
                         this.groupBoxConnectionMethod.Enabled = false;
                         this.groupBoxProtocol.Enabled = false;
                         this.buttonConnect.Enabled = false;
+                        this.toolStripMenuItemReconnect.Enabled = false;
+                        this.toolStripMenuItemDisconnect.Enabled = false;
+                        this.toolStripMenuItemConnect.Enabled = false;
                         this.ClearAttributes();
                         this.ClearATRbytes();
                         this.textBoxCardATR.Text = "";

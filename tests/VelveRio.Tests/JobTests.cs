@@ -48,14 +48,21 @@ namespace VelveRio.Tests
         public void ReleaseAndEstablishTheContextAndNoReaderIsLogged()
         {
             using (FormHarness h = new FormHarness()) {
+                // The right click on a reader enables the menu's Connect; Release disables it.
+                h.Call("listViewReader_Click", h.Get<ListView>("listViewReader"), EventArgs.Empty);
                 h.Get<Button>("buttonContext").PerformClick();
                 Assert.Contains("Context successfully Released.", h.Log);
                 Assert.Empty(h.Get<ListView>("listViewReader").Items);
+                Assert.False(h.Get<ToolStripMenuItem>("toolStripMenuItemConnect").Enabled);
 
                 h.SetReaders("");
                 Assert.Empty(h.Answer(() => h.Get<Button>("buttonContext").PerformClick()));
                 Assert.Contains("No smart card reader is available.", h.Log);
                 Assert.Equal("Establish Context", h.Text("buttonContext"));
+
+                h.Restart();
+                Assert.Contains("No smart card reader is available.", h.Log);
+                Assert.False(h.Get<Button>("buttonConnect").Enabled);
 
                 h.SetReaders(FormHarness.SampleReaders);
                 h.Get<Button>("buttonContext").PerformClick();
