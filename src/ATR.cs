@@ -146,7 +146,7 @@ namespace VelveRio
             }
             // TCK is expected only if some TDi offers a protocol other than T = 0. If it is
             // expected but the input has no byte left, indexing Input throws.
-            if ((Bytes[5] & 0b00001111) != 0 || (Bytes[9] & 0b00001111) != 0 || (Bytes[13] & 0b00001111) != 0)
+            if ((Bytes[5] & 0b00001111) != 0 || (Bytes[9] & 0b00001111) != 0 || (Bytes[13] & 0b00001111) != 0 || (TD4 & 0b00001111) != 0)
             {
                 IndexBytes = 32;
                 Bytes[IndexBytes] = Input[IndexInput];

@@ -243,8 +243,9 @@ namespace VelveRio.Tests
                 Assert.Equal("There is a problem with the ATR.", h.Text("labelATRstatus"));
                 Assert.Equal("Bytes with Errors:\r\nTCK\r\n", h.Text("textBoxByteInfo"));
 
-                // TD3 announces a TD4, which has no box but comes before the historical bytes.
-                h.Type("textBoxCardATR", "3B 82 80 80 81 01 41 42 01");
+                // TD3 announces a TD4, which has no box but comes before the historical bytes. Its
+                // T=1 alone asks for the TCK.
+                h.Type("textBoxCardATR", "3B 82 80 80 80 01 41 42 00");
                 Assert.Empty(h.Answer(() => h.Click("tabPageATR", "buttonParseATR")));
                 Assert.Equal("41 42", h.Text("textBoxHistoricalBytes"));
                 Assert.Equal("ATR is OK.", h.Text("labelATRstatus"));
