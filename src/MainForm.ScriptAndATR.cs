@@ -410,8 +410,9 @@ namespace VelveRio
 
 		#region Script
 		/// <summary>
-		/// Drops empty lines and normalizes each remaining line with CorrectSyntax. After this,
-		/// line i of the script is command i. Saving and transmitting rely on that.
+		/// Normalizes each line with CorrectSyntax and drops the lines that are empty after it,
+		/// each with its own name. After this, line i of the script is command i. Saving and
+		/// transmitting rely on that.
 		/// </summary>
 		private void buttonSyntax_Click(object sender, System.EventArgs e)
 		{
@@ -421,7 +422,7 @@ namespace VelveRio
 
 			foreach (string line in textBoxAPDUscriptCommand.Lines){
 
-				if (line != "")
+				if (CorrectSyntax(line) != "")
 					noOfNotEmptyLines++;
 			}
 
@@ -430,8 +431,12 @@ namespace VelveRio
 
 
 			for (int i = 0,j =0; i < textBoxAPDUscriptCommand.Lines.Length; i++){
-				if (textBoxAPDUscriptCommand.Lines[i] != "")
+				if (CorrectSyntax(textBoxAPDUscriptCommand.Lines[i]) != "")
 					corrected[j++] = CorrectSyntax(textBoxAPDUscriptCommand.Lines[i]);
+				// The names of the j lines kept so far come first, so the dropped line's own
+				// name is at j.
+				else if (j < listBoxCommandNames.Items.Count)
+					listBoxCommandNames.Items.RemoveAt(j);
 			}
 			textBoxAPDUscriptCommand.Lines = corrected;
 

@@ -299,8 +299,15 @@ namespace VelveRio.Tests
                 script.SelectedText = "\r\n00 B0 00 00 02";
                 Assert.Equal("3new Command", names.Items[2]);
 
+                // An empty line and one with no hex digit go, each with its own name.
+                script.SelectionStart = script.Lines[0].Length;
+                script.SelectedText = "\r\n";
+                script.SelectedText = "\r\nxyz";
+                Assert.Equal(5, names.Items.Count);
                 h.Click("tabPageAPDUscript", "buttonSyntax");
                 Assert.Equal("00 A4 04 00", script.Lines[0]);
+                Assert.Equal(3, script.Lines.Length);
+                Assert.Equal(new[] { "1pasted Command", "2pasted Command", "3new Command" }, names.Items.Cast<string>());
 
                 script.SelectionStart = script.TextLength;
                 Assert.Empty(h.Answer(() => h.Call("textBox_Click", script, EventArgs.Empty)));
