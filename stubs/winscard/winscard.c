@@ -83,6 +83,7 @@ typedef struct {
     DWORD share;
     DWORD protocol;
     int generation;
+    DWORD context;
 } Connection;
 
 typedef struct {
@@ -140,7 +141,10 @@ static int ParseHex(const char *text, unsigned char *bytes, int max)
     return n;
 }
 
-/* Reads the readers file afresh; readers keep their card state while their card stays. */
+/*
+ * Reads the readers file afresh; readers keep their card state while their card stays. The
+ * connections to a reader that is gone are dropped, as the service drops them.
+ */
 static void LoadReaders(void)
 {
     const char *path = getenv("WINSCARD_READERS");
@@ -151,9 +155,7 @@ static void LoadReaders(void)
     for (i = 0; i < numberOfReaders; i++)
         readers[i].listed = 0;
     numberListed = 0;
-    if (file == NULL)
-        return;
-    while (fgets(line, sizeof line, file) != NULL) {
+    while (file != NULL && fgets(line, sizeof line, file) != NULL) {
         char *atrText, *keys, *end;
         unsigned char atr[36];
         int atrlen;
@@ -192,7 +194,11 @@ static void LoadReaders(void)
         memcpy(r->atr, atr, atrlen);
         r->atrlen = atrlen;
     }
-    fclose(file);
+    if (file != NULL)
+        fclose(file);
+    for (i = 0; i < MAX_CONNECTIONS; i++)
+        if (connections[i].used && !readers[connections[i].reader].listed)
+            connections[i].used = 0;
 }
 
 static int KnownContext(DWORD hContext)
@@ -512,12 +518,16 @@ LONG SCardEstablishContext(DWORD dwScope, const void *pvReserved1, const void *p
     return SCARD_E_INVALID_VALUE;
 }
 
+/* Frees the context with the connections made under it. */
 LONG SCardReleaseContext(DWORD hContext)
 {
-    int i;
+    int i, j;
     for (i = 0; i < MAX_CONTEXTS; i++) {
         if (hContext != 0 && contexts[i] == hContext) {
             contexts[i] = 0;
+            for (j = 0; j < MAX_CONNECTIONS; j++)
+                if (connections[j].context == hContext)
+                    connections[j].used = 0;
             return SCARD_S_SUCCESS;
         }
     }
@@ -600,7 +610,7 @@ LONG SCardConnect(DWORD hContext, const char *szReader, DWORD dwShareMode, DWORD
         return status;
     for (i = 0; i < MAX_CONNECTIONS; i++) {
         if (!connections[i].used) {
-            Connection c = { 1, reader, dwShareMode, active, readers[reader].generation };
+            Connection c = { 1, reader, dwShareMode, active, readers[reader].generation, hContext };
             connections[i] = c;
             *phCard = (DWORD)i + 1;
             *pdwActiveProtocol = active;
