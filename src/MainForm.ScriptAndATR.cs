@@ -431,8 +431,9 @@ namespace VelveRio
 
 
 			for (int i = 0,j =0; i < textBoxAPDUscriptCommand.Lines.Length; i++){
-				if (CorrectSyntax(textBoxAPDUscriptCommand.Lines[i]) != "")
-					corrected[j++] = CorrectSyntax(textBoxAPDUscriptCommand.Lines[i]);
+				string line = CorrectSyntax(textBoxAPDUscriptCommand.Lines[i]);
+				if (line != "")
+					corrected[j++] = line;
 				// The names of the j lines kept so far come first, so the dropped line's own
 				// name is at j.
 				else if (j < listBoxCommandNames.Items.Count)
