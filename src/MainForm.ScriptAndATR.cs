@@ -619,7 +619,12 @@ namespace VelveRio
 				// Saved before Syntax, because rewriting the script clears the name selection.
 				int index = listBoxCommandNames.SelectedIndex;
 				this.buttonSyntax.PerformClick();
-				if (index < 0)
+				// Syntax drops the lines that are empty after correction, with their names.
+				if (this.listBoxCommandNames.Items.Count == 0){
+					MessageBox.Show("There are no commands in the command list to transmit.", "Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+					return;
+				}
+				if (index < 0 || index >= listBoxCommandNames.Items.Count)
 					listBoxCommandNames.SelectedIndex = index = 0;
 				else
 					listBoxCommandNames.SelectedIndex = index;

@@ -395,6 +395,17 @@ namespace VelveRio.Tests
                 h.Click("tabPageAPDUscript", "buttonSyntax");
                 h.Click("tabPageAPDUscript", "buttonTransmitNext");
                 Assert.Equal(1, h.Get<ListBox>("listBoxCommandNames").SelectedIndex);
+
+                // Syntax drops the selected empty last command: the first is sent again.
+                h.Type("textBoxAPDUscriptCommand", Script + "\r\n");
+                h.Get<ListBox>("listBoxCommandNames").SelectedIndex = 3;
+                h.Click("tabPageAPDUscript", "buttonTransmitNext");
+                Assert.Equal(1, h.Get<ListBox>("listBoxCommandNames").SelectedIndex);
+
+                // Syntax drops every command: nothing is sent.
+                h.Type("textBoxAPDUscriptCommand", "xyz");
+                Assert.Equal(new[] { "There are no commands in the command list to transmit." },
+                    h.Answer(() => h.Click("tabPageAPDUscript", "buttonTransmitNext")));
             }
         }
 
