@@ -402,7 +402,7 @@ namespace VelveRio.Tests
                 h.Click("tabPageAPDUscript", "buttonTransmitNext");
                 Assert.Equal(1, h.Get<ListBox>("listBoxCommandNames").SelectedIndex);
 
-                // Syntax drops every command: nothing is sent.
+                // Syntax drops every command: the no-commands message shows.
                 h.Type("textBoxAPDUscriptCommand", "xyz");
                 Assert.Equal(new[] { "There are no commands in the command list to transmit." },
                     h.Answer(() => h.Click("tabPageAPDUscript", "buttonTransmitNext")));
